@@ -111,6 +111,7 @@ public class MainManager : MonoBehaviour {
 	
 	private void PlayApplication() {
 		Time.timeScale = APPLICATION_SPEED.NORMAL;
+		PlayBGM(true);
 		
 		// The language is read once per scene load.
 		whatLanguage = Data.Instance.Language;
@@ -122,6 +123,7 @@ public class MainManager : MonoBehaviour {
 		} else {
 			Time.timeScale = APPLICATION_SPEED.NORMAL;
 		}
+		PlayBGM(!pauseStatus);
 	}
 	
 	private void ReceiveAppearance(int index, int animalNum) {

@@ -132,6 +132,7 @@ public class TitleManager : MonoBehaviour {
 	public void SetSoundButtonState(UIButton btn) {
 		for(int i=0; i<button_Sounds.Length; i++) {
 			if(button_Sounds[i] == btn) {
+				Data.Instance.SoundType = i;
 				button_Sounds[i].enabled = false;
 				button_Sounds[i].SetState(UIButtonColor.State.Disabled, true);
 			} else {
