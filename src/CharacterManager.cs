@@ -117,6 +117,8 @@ public class CharacterManager : MonoBehaviour {
 	}
 	
 	private void StopSound() {
+		if(sounds == null) return;
+		
 		for(int i=0; i<arrayCharacter.Length; i++) {
 			if(sounds[characterNumbers[i]].isPlaying) {
 				sounds[characterNumbers[i]].Stop();
@@ -277,7 +279,7 @@ public class CharacterManager : MonoBehaviour {
 			int r = UnityEngine.Random.Range(0, Constances.ANIMALS.MAX_ANIMAL);
 			
 			if(i > 0) {
-				for(int j=i; j>=0; j--) {
+				for(int j=i-1; j>=0; j--) {
 					if(characterNumbers[j] == r) {
 						superior = false;
 					}

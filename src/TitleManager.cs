@@ -216,12 +216,12 @@ public class TitleManager : MonoBehaviour {
 					/* 중복검수
 					 */
 					int j = 0;
-					while(j < i) {
+					while(j < digits.Length) {
 						if(pickRight < i) {
 							if(j == 0 && (digits[i] == digits[pickRight])) {
 								digits[i] = Random.Range(MIN_ANSWER, MAX_ANSWER);
 							} else {
-								if(digits[i] == digits[j]) {
+								if(j != i && digits[i] == digits[j]) {
 									digits[i] = Random.Range(MIN_ANSWER, MAX_ANSWER);
 									j = 0;
 								} else {
@@ -229,7 +229,7 @@ public class TitleManager : MonoBehaviour {
 								}
 							}
 						} else {
-							if(digits[i] == digits[j]) {
+							if(j != i && digits[i] == digits[j]) {
 								digits[i] = Random.Range(MIN_ANSWER, MAX_ANSWER);
 								j = 0;
 							} else {
