@@ -29,7 +29,7 @@ public class LoadingManager : MonoBehaviour {
 			AdColony.OnVideoFinished = OnVideoFinished;
 			
 			// The app playes an advertisement.
-			if(AdColony.ShowVideoAd("YOUR_ADCOLONY_ZONE_ID")) {
+			if(AdColony.ShowVideoAd(Constances.ADVERTISE.ADCOLONY.ZONE_ID_1)) {
 				
 			} else {
 				NextScene();
