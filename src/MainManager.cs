@@ -73,7 +73,7 @@ public class MainManager : MonoBehaviour {
 				/* empty touch
 				 */
 				if(button_back.state == UIButtonColor.State.Normal) {
-					Instantiate((GameObject)Resources.Load(PATH_HIT_PARTICLE), new Vector3(temp.x, temp.y, -5.0f), Quaternion.Euler(Vector3.zero));
+					Instantiate(Resources.Load(PATH_HIT_PARTICLE), new Vector3(temp.x, temp.y, -5.0f), Quaternion.Euler(Vector3.zero));
 					sound_hit.Play();
 				}
 				
@@ -81,7 +81,7 @@ public class MainManager : MonoBehaviour {
 				
 				/* has been clicked a character
 				 */
-				Instantiate((GameObject)Resources.Load(PATH_TOUCH_PARTICLE), new Vector3(temp.x, temp.y, -5.0f), Quaternion.Euler(Vector3.zero));
+				Instantiate(Resources.Load(PATH_TOUCH_PARTICLE), new Vector3(temp.x, temp.y, -5.0f), Quaternion.Euler(Vector3.zero));
 				
 				// Hiding the label lets ReceiveAppearance write the next animal's name when this
 				// slot appears again.
