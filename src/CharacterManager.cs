@@ -274,19 +274,19 @@ public class CharacterManager : MonoBehaviour {
 		}
 		
 		for(int i=0; i<characterNumbers.Length; i++) {
-			bool superior = true;
+			bool isUnique = true;
 			// The integer Range excludes its upper bound, giving 0..22.
 			int r = UnityEngine.Random.Range(0, Constances.ANIMALS.MAX_ANIMAL);
 			
 			if(i > 0) {
 				for(int j=i-1; j>=0; j--) {
 					if(characterNumbers[j] == r) {
-						superior = false;
+						isUnique = false;
 					}
 				}
 			}
 			
-			if(superior) {
+			if(isUnique) {
 				characterNumbers[i] = r;
 			} else {
 				// A duplicate redraws the same slot. This needs MAX_ANIMAL to be at least the
